@@ -28,8 +28,8 @@ public class MonkeyMove : MonoBehaviour
         if (!isReady)
         { 
             rb.angularVelocity = 0;
-            // Until launch the target is pinned to the sliders, one unit below the set height.
-            transform.position = new Vector3(DistanceSlider.value, HeightSlider.value - 1, 0);
+            // Until launch the target is pinned to the sliders, at the set point.
+            transform.position = new Vector3(DistanceSlider.value, HeightSlider.value, 0);
         }
     }
 }

@@ -24,11 +24,11 @@ public class SceneTests
     {
         var scene = Run(new Scene(0, 0, 0), 2);
         Assert.Equal((15f, 15f, 10f), (DistanceSlider.value, HeightSlider.value, SpeedSlider.value));
-        Assert.Equal(15f, scene.monkey.transform.position.x);
+        Assert.Equal(new Vector3(15, 15, 0), scene.monkey.transform.position);
         scene.distance.value = scene.height.value = scene.speed.value = 1;
         Run(scene, 2);
         Assert.Equal((215f, 115f, 110f), (DistanceSlider.value, HeightSlider.value, SpeedSlider.value));
-        Assert.Equal(215f, scene.monkey.transform.position.x);
+        Assert.Equal(new Vector3(215, 115, 0), scene.monkey.transform.position);
     }
 
     [Fact]
@@ -70,6 +70,18 @@ public class SceneTests
         Assert.Equal(60 * Math.Cos(angle), scene.ball.velocity.x, 4);
         Assert.Equal(60 * Math.Sin(angle) - 11 * fall, scene.ball.velocity.y, 3);
         Assert.Equal(115f, scene.monkey.transform.position.x);
+    }
+
+    [Fact]
+    public void BallHeadsStraightAtTheFallingTarget()
+    {
+        var scene = Run(new Scene(0.5f, 0.5f, 0.5f), 2);
+        Input.held.Add(KeyCode.Space);
+        for (var gap = scene.monkey.transform.position; gap.x > 5; gap = scene.monkey.transform.position - scene.ball.transform.position)
+        {
+            Assert.Equal(Math.Atan2(65, 115), Math.Atan2(gap.y, gap.x), 0.001);
+            scene.Frame();
+        }
     }
 
     [Theory]
